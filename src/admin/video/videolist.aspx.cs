@@ -1,0 +1,41 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using welritra_Tool;
+using welritra_Data;
+using welritra_Model;
+using System.Collections.Generic;
+using velvonixui;
+
+namespace velvonix.admin.video
+{
+    public class videolist : Userlogin
+    {
+        private string where = "1=1";
+        private string url = "?action=page";
+        private int pageIndex;
+        public List<M_video> list = new List<M_video>();
+        private int pageSize = 20;
+        public string PageStr = "";
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            
+            getdata();
+        }
+        protected void getdata()
+        {
+            if (HTMLHelper.GetParm("key") != "")
+            {
+                where += string.Format(" and (Videotitle like '%{0}%')", HTMLHelper.GetParm("key").Replace("'", "''"));
+                url = url + "&&key=" + HTMLHelper.GetParm("key");
+            }
+            pageIndex = int.Parse((HTMLHelper.GetParm("page") == "" ? "1" : HTMLHelper.GetParm("page")));
+            list = D_video.getlistbysql(HTMLHelper.SqlStr("V_video", "*", where, where, pageIndex, pageSize, "ID", "desc"));
+            PageStr = HTMLHelper.Pager(url, pageIndex, D_video.getcount(where), pageSize, pageSize);
+        }
+    }
+}

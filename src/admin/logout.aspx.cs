@@ -12,7 +12,7 @@ namespace velvonix.admin
         protected void Page_Load(object sender, EventArgs e)
         {
             Session.Clear();
-            Response.Redirect("Login.aspx");
+            Response.Redirect("newlo/login.aspx");
         }
     }
 }

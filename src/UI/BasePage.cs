@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using welritra_Data;
 using welritra_Model;
 
@@ -13,6 +14,13 @@ namespace velvonixui
         {
             webc = D_webconfig.Getmodel();
             base.OnPreInit(e);
+        }
+
+        // 详细页地址: imginfo.aspx with the item's class
+        public string infourl(M_cgal item)
+        {
+            List<M_proclass> list = D_classservices.getlistbyxml("ID=" + item.classnum);
+            return "/imginfo.aspx?cid=" + (list.Count == 0 ? "" : list[0].P_jianpin) + "&id=" + item.ID;
         }
     }
 

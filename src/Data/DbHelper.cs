@@ -65,20 +65,21 @@ namespace welritra_Data
             XmlDocument doc = new XmlDocument();
             doc.Load(HostingEnvironment.MapPath("~/App_Data/" + file));
             DataTable dt = new DataTable("item");
-            Dictionary<string, bool> isint = new Dictionary<string, bool>();
+            // a column is a number when every value given in the file is one; an element empty everywhere is text
+            Dictionary<string, bool?> isint = new Dictionary<string, bool?>();
             foreach (XmlNode item in doc.SelectNodes("/root/item"))
             {
                 foreach (XmlNode field in item.ChildNodes)
                 {
                     int n;
-                    bool prev;
-                    bool num = field.InnerText == "" || int.TryParse(field.InnerText, out n);
-                    isint[field.Name] = (isint.TryGetValue(field.Name, out prev) ? prev : true) && num;
+                    bool? prev;
+                    isint.TryGetValue(field.Name, out prev);
+                    isint[field.Name] = field.InnerText == "" ? prev : prev != false && int.TryParse(field.InnerText, out n);
                 }
             }
-            foreach (KeyValuePair<string, bool> col in isint)
+            foreach (KeyValuePair<string, bool?> col in isint)
             {
-                dt.Columns.Add(col.Key, col.Value ? typeof(int) : typeof(string)).DefaultValue = col.Value ? (object)0 : "";
+                dt.Columns.Add(col.Key, col.Value == true ? typeof(int) : typeof(string)).DefaultValue = col.Value == true ? (object)0 : "";
             }
             foreach (XmlNode item in doc.SelectNodes("/root/item[" + where + "]"))
             {

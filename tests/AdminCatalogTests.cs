@@ -8,17 +8,10 @@ public class AdminCatalogTests
     public AdminCatalogTests(SiteFixture site)
     {
         this.site = site;
-        string file = Path.Combine(site.Site, "App_Data", "proclass.xml");
-        string xml = File.ReadAllText(file);
-        if (xml.Contains("<ID>500</ID>")) return;
-        string items = Item(500, "c5Root", 0, 3) + Item(501, "c5A", 500, 3) + Item(502, "c5B", 500, 3) + Item(503, "c5C", 501, 3)
-            + Item(504, "c5News", 6, 2) + Item(505, "c5Pro", 2, 0) + Item(540, "c5T1", 0, 4) + Item(541, "c5T2", 0, 4);
-        File.WriteAllText(file, xml.Replace("</root>", items + "</root>"));
+        foreach (var (id, name, parent, type) in new[] { (500, "c5Root", 0, 3), (501, "c5A", 500, 3), (502, "c5B", 500, 3), (503, "c5C", 501, 3),
+            (504, "c5News", 6, 2), (505, "c5Pro", 2, 0), (540, "c5T1", 0, 4), (541, "c5T2", 0, 4) })
+            site.AddClass(id, name, parent, type, "c" + id);
     }
-
-    private static string Item(int id, string name, int parent, int type) =>
-        $"<item><ID>{id}</ID><P_name>{name}</P_name><P_prentid>{parent}</P_prentid><P_type>{type}</P_type><P_addtime>2026-01-01</P_addtime>"
-        + $"<P_ishome>0</P_ishome><P_sys>0</P_sys><p_sort>{id}</p_sort><P_jianpin>c{id}</P_jianpin><p_t></p_t><p_d></p_d><p_k></p_k></item>";
 
     private string Insert(string sql) => site.Sql(sql + "; select last_insert_rowid();");
 

@@ -9,16 +9,12 @@ public class FrontTests
     public FrontTests(SiteFixture site)
     {
         this.site = site;
-        string file = Path.Combine(site.Site, "App_Data", "proclass.xml"), xml = File.ReadAllText(file);
-        if (xml.Contains("<ID>301</ID>")) return;
-        string items = Cls(301, "前台顶类", 0, 0, "fttop", "") + Cls(302, "前台子类", 301, 0, "ftsub", "前台子类标题")
-            + Cls(303, "前台孙类", 302, 0, "ftgs", "") + Cls(304, "前台分页", 0, 0, "ftpg", "") + Cls(305, "前台单页", 0, 1, "ftone", "");
-        File.WriteAllText(file, xml.Replace("</root>", items + "</root>"));
+        site.AddClass(301, "前台顶类", 0, 0, "fttop");
+        site.AddClass(302, "前台子类", 301, 0, "ftsub", "前台子类标题");
+        site.AddClass(303, "前台孙类", 302, 0, "ftgs");
+        site.AddClass(304, "前台分页", 0, 0, "ftpg");
+        site.AddClass(305, "前台单页", 0, 1, "ftone");
     }
-
-    private static string Cls(int id, string name, int parent, int type, string jp, string t) =>
-        $"<item><ID>{id}</ID><P_name>{name}</P_name><P_prentid>{parent}</P_prentid><P_type>{type}</P_type><P_addtime>2026-01-01</P_addtime>"
-        + $"<P_ishome>0</P_ishome><P_sys>0</P_sys><p_sort>1</p_sort><P_jianpin>{jp}</P_jianpin><p_t>{t}</p_t><p_d></p_d><p_k></p_k></item>";
 
     private string Item(int cls, string name) =>
         site.Sql($"insert into C_cgal (C_class, C_com, C_content, C_addtime) values ({cls}, '{name}', '<p>{name}正文</p>', '2026-03-01'); select last_insert_rowid();");

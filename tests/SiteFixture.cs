@@ -53,6 +53,16 @@ public class SiteFixture : IDisposable
         return output.Trim();
     }
 
+    // adds a class to the site's proclass.xml unless its id is there
+    public void AddClass(int id, string name, int parent, int type, string jianpin, string title = "")
+    {
+        string file = Path.Combine(Site, "App_Data", "proclass.xml"), xml = File.ReadAllText(file);
+        if (xml.Contains($"<ID>{id}</ID>")) return;
+        File.WriteAllText(file, xml.Replace("</root>", $"<item><ID>{id}</ID><P_name>{name}</P_name><P_prentid>{parent}</P_prentid><P_type>{type}</P_type>"
+            + $"<P_addtime>2026-01-01</P_addtime><P_ishome>0</P_ishome><P_sys>0</P_sys><p_sort>{id}</p_sort><P_jianpin>{jianpin}</P_jianpin>"
+            + $"<p_t>{title}</p_t><p_d></p_d><p_k></p_k></item></root>"));
+    }
+
     public void WriteXml(string file, string items) =>
         File.WriteAllText(Path.Combine(Site, "App_Data", file), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<root>" + items + "</root>");
 

@@ -47,7 +47,9 @@ namespace velvonix
                 else
                 {
                     anli = tuijian[0];
-                    currmodel = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'")[0];
+                    List<M_proclass> found = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'");
+                    if (found.Count == 0) Server.Transfer("/404.aspx");
+                    currmodel = found[0];
                     tuijian = D_anli.getlistbywhere("C_class =" + currmodel.ID);
                     if (tuijian.FindAll(p => p.ID == anli.ID).Count == 0)
                     {

@@ -50,7 +50,7 @@ public class AdminCatalogTests
     public void SinglePagesAreSearched()
     {
         site.WriteXml("spage.xml", "<item><ID>1</ID><Title>c5关于</Title><Content>c5简介</Content></item><item><ID>2</ID><Title>c5联系</Title><Content>电话</Content></item>");
-        string list = SiteFixture.Get(site.Client(), "/admin/spage/list.aspx?key=c5简介");
+        string list = SiteFixture.Get(site.Admin(), "/admin/spage/list.aspx?key=c5简介");
         Assert.Contains("c5关于", list);
         Assert.DoesNotContain("c5联系", list);
         Assert.Contains("共1条", list);

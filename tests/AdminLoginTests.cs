@@ -29,11 +29,14 @@ public class AdminLoginTests
     }
 
     [Fact]
-    public void AdminPageWithoutSessionGoesToLogin()
+    public void AdminPagesWithoutSessionGoToLogin()
     {
-        var response = site.Client().GetAsync("/admin/index.aspx").Result;
-        Assert.Equal(HttpStatusCode.Found, response.StatusCode);
-        Assert.Equal("/admin/newlo/login.aspx", response.Headers.Location.OriginalString);
+        foreach (var page in new[] { "/admin/index.aspx", "/admin/news/addnews.aspx", "/admin/news/addnewclass.aspx", "/admin/spage/list.aspx" })
+        {
+            var response = site.Client().GetAsync(page).Result;
+            Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+            Assert.Equal("/admin/newlo/login.aspx", response.Headers.Location.OriginalString);
+        }
     }
 
     [Fact]

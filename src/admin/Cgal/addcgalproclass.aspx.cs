@@ -7,6 +7,7 @@ using welritra_Tool;
 using welritra_Data;
 using welritra_Model;
 using System.Collections;
+using System.Collections.Generic;
 namespace velvonix.admin.Cgal
 {
     public partial class addcgalproclass : velvonixui.Userlogin
@@ -18,7 +19,9 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                model =D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")))[0];
+                List<M_proclass> found = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                model = found[0];
                 type = "编辑";
             }
             CreateLevelDropDown(D_classservices.gettablebyxml("P_type<4"));

@@ -63,7 +63,7 @@ namespace velvonix.admin.Cgal
                 else
                 {
                     pro.Pclassname = curHeader + "<img src='../images/jia.gif'/><a href='addcgalproclass.aspx?id=" + item["ID"]
-                    + "'>" + HttpUtility.HtmlEncode(item["P_name"].ToString()) + "(" + foundlist.Length + ")</aa>";
+                    + "'>" + HttpUtility.HtmlEncode(item["P_name"].ToString()) + "(" + foundlist.Length + ")</a>";
                 }
                 
             }
@@ -77,7 +77,7 @@ namespace velvonix.admin.Cgal
                     else
                     {
                         pro.Pclassname = curHeader + "<img src='../images/jian.gif'/><a href='addcgalproclass.aspx?id=" + item["ID"]
-                 + "'>" + HttpUtility.HtmlEncode(item["P_name"].ToString()) + "</aa>";
+                 + "'>" + HttpUtility.HtmlEncode(item["P_name"].ToString()) + "</a>";
                     }
             }
             pro.prientid = int.Parse(item["P_prentid"].ToString());

@@ -23,7 +23,9 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                anli= D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id")))[0];
+                List<M_cgal> found = D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                anli = found[0];
                 photo = D_photo.getlistbywhere("P_Proid=" + int.Parse(HTMLHelper.GetParm("id")));
                 getphotolist(photo, anli.Cimg);
                 CreateLevelDropDown(D_classservices.gettablebyxml("((P_prentid>0 and P_type!=1) or P_prentid=0) and P_type<4"));

@@ -12,7 +12,7 @@ using welritra_Data;
 
 namespace velvonix.admin.news
 {
-    public class addnewclass : System.Web.UI.Page
+    public class addnewclass : velvonixui.Userlogin
     {
         public M_proclass model = new M_proclass();
         public string type = "添加";

@@ -13,7 +13,7 @@ using welritra_Data;
 
 namespace velvonix.admin.news
 {
-    public class addnews : System.Web.UI.Page
+    public class addnews : velvonixui.Userlogin
     {
         public ArrayList allItems = new ArrayList();
         public M_News model = new M_News();

@@ -13,7 +13,7 @@ using velvonixui;
 
 namespace velvonix.admin.spage
 {
-    public class list : System.Web.UI.Page
+    public class list : Userlogin
     {
         private string where = "1=1";
         private string url = "?action=page";

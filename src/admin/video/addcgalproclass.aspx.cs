@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -24,7 +25,9 @@ namespace velvonix.admin.video
             {
                 int id;
                 int.TryParse(HTMLHelper.GetParm("id"), out id);
-                model = D_classservices.getlistbyxml(" ID=" + id)[0];
+                List<M_proclass> found = D_classservices.getlistbyxml(" ID=" + id);
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                model = found[0];
                 type = "编辑";
             }
             CreateLevelDropDown(D_classservices.gettablebyxml("P_type=3"));

@@ -47,7 +47,7 @@ namespace velvonix
                 else
                 {
                     anli = tuijian[0];
-                    List<M_proclass> found = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'");
+                    var found = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'");
                     if (found.Count == 0) Server.Transfer("/404.aspx");
                     currmodel = found[0];
                     tuijian = D_anli.getlistbywhere("C_class =" + currmodel.ID);

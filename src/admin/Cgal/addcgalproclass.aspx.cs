@@ -7,7 +7,6 @@ using welritra_Tool;
 using welritra_Data;
 using welritra_Model;
 using System.Collections;
-using System.Collections.Generic;
 namespace velvonix.admin.Cgal
 {
     public partial class addcgalproclass : velvonixui.Userlogin
@@ -19,7 +18,7 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                List<M_proclass> found = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                var found = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")));
                 if (found.Count == 0) Server.Transfer("/404.aspx");
                 model = found[0];
                 type = "编辑";

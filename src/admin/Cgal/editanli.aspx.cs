@@ -23,7 +23,7 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                List<M_cgal> found = D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                var found = D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id")));
                 if (found.Count == 0) Server.Transfer("/404.aspx");
                 anli = found[0];
                 photo = D_photo.getlistbywhere("P_Proid=" + int.Parse(HTMLHelper.GetParm("id")));

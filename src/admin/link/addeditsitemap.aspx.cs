@@ -16,7 +16,9 @@ namespace velvonix.admin.link
             {
 
 
-                link = welritra_Data.D_sitemap.getlist("ID=" + int.Parse(HTMLHelper.GetParm("id")))[0];
+                var found = welritra_Data.D_sitemap.getlist("ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                link = found[0];
             }
         }
     }

@@ -14,7 +14,9 @@ namespace velvonix.admin.link
 		public string linkpic;
         protected void Page_Load(object sender, EventArgs e)
         {
-         this.link = welritra_Data.D_link.getlistbyxml("Id='" + HTMLHelper.GetParm("id").Replace("'", "''") + "'")[0];
+         var found = welritra_Data.D_link.getlistbyxml("Id='" + HTMLHelper.GetParm("id").Replace("'", "''") + "'");
+         if (found.Count == 0) Server.Transfer("/404.aspx");
+         this.link = found[0];
 		linkpic = Utils.GetAppsetting("friendlinkpic");
         }
       

@@ -21,7 +21,9 @@ namespace velvonix.admin.news
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                model = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")))[0];
+                var found = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")));
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                model = found[0];
                 type = "编辑";
             }
             CreateLevelDropDown(D_classservices.gettablebyxml("P_type=2"));

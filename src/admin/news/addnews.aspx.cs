@@ -24,7 +24,9 @@ namespace velvonix.admin.news
             taglist = D_classservices.getlistbyxml("P_type=4");
             if (HTMLHelper.GetParm("id") != "")
             {
-                model = D_News.getlist(" Id=" + int.Parse(HTMLHelper.GetParm("id")))[0];
+                var found = D_News.getlist(" Id=" + int.Parse(HTMLHelper.GetParm("id")));
+                if (found.Count == 0) Server.Transfer("/404.aspx");
+                model = found[0];
                 type = "修改";
             }
             else

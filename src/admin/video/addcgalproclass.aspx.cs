@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using System.Collections.Generic;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -25,7 +24,7 @@ namespace velvonix.admin.video
             {
                 int id;
                 int.TryParse(HTMLHelper.GetParm("id"), out id);
-                List<M_proclass> found = D_classservices.getlistbyxml(" ID=" + id);
+                var found = D_classservices.getlistbyxml(" ID=" + id);
                 if (found.Count == 0) Server.Transfer("/404.aspx");
                 model = found[0];
                 type = "编辑";

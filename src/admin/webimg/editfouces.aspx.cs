@@ -20,7 +20,9 @@ namespace velvonix.admin.webimg
           foucespic = Utils.GetAppsetting("foucespic");
           int id;
           int.TryParse(HTMLHelper.GetParm("id"), out id);
-          fou = D_focus.getlistbywhere("ID=" + id)[0];
+          var found = D_focus.getlistbywhere("ID=" + id);
+          if (found.Count == 0) Server.Transfer("/404.aspx");
+          fou = found[0];
         }
     }
 }

@@ -47,9 +47,7 @@ namespace velvonix
                 else
                 {
                     anli = tuijian[0];
-                    var found = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'");
-                    if (found.Count == 0) Server.Transfer("/404.aspx");
-                    currmodel = found[0];
+                    currmodel = HTMLHelper.FirstOrNotFound(D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'"));
                     tuijian = D_anli.getlistbywhere("C_class =" + currmodel.ID);
                     if (tuijian.FindAll(p => p.ID == anli.ID).Count == 0)
                     {

@@ -37,11 +37,7 @@ namespace velvonix
         protected void Page_Load(object sender, EventArgs e)
         {
             classlist = D_classservices.getlistbyxml("P_jianpin='" + HTMLHelper.GetParm("cid").Replace("'", "''") + "'");
-            if (classlist.Count == 0)
-            {
-                Server.Transfer("/404.aspx");
-            }
-            currmodel = classlist[0];
+            currmodel = HTMLHelper.FirstOrNotFound(classlist);
             if (currmodel.p_t == "")
             {
                 this.title = currmodel.Pclassname + "_" + webc.gonsiname;

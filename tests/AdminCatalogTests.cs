@@ -13,12 +13,10 @@ public class AdminCatalogTests
             site.AddClass(id, name, parent, type, "c" + id);
     }
 
-    private string Insert(string sql) => site.Sql(sql + "; select last_insert_rowid();");
-
     [Fact]
     public void NewsListAndEditForm()
     {
-        string id = Insert("insert into D_News (Title, Content, NewsClass, addtime, llcount) values ('c5新闻标题', 'x', 504, '2026-01-02', 3)");
+        string id = site.Insert("insert into D_News (Title, Content, NewsClass, addtime, llcount) values ('c5新闻标题', 'x', 504, '2026-01-02', 3)");
         var admin = site.Admin();
         string list = SiteFixture.Get(admin, "/admin/news/list.aspx?cid=504&key=c5新闻");
         Assert.Contains("c5新闻标题", list);
@@ -33,7 +31,7 @@ public class AdminCatalogTests
     [Fact]
     public void ProductListAndEditFormWithPhotos()
     {
-        string id = Insert("insert into C_cgal (C_class, C_com, Cimg, C_content) values (505, 'c5产品', '/up/S5.jpg', 'x')");
+        string id = site.Insert("insert into C_cgal (C_class, C_com, Cimg, C_content) values (505, 'c5产品', '/up/S5.jpg', 'x')");
         site.Sql($"insert into P_photo (P_Proid, Big_img, Small_img, Remark) values ({id}, '/up/B5.jpg', '/up/S5.jpg', 'c5图片说明')");
         var admin = site.Admin();
         string list = SiteFixture.Get(admin, "/admin/Cgal/prolist.aspx?key=c5产品");
@@ -59,7 +57,7 @@ public class AdminCatalogTests
     [Fact]
     public void VideoListShowsClassName()
     {
-        Insert("insert into V_video (Videotitle, V_class, V_url, V_addtime) values ('c5视频', 502, '/v/5.mp4', '2026-01-03')");
+        site.Insert("insert into V_video (Videotitle, V_class, V_url, V_addtime) values ('c5视频', 502, '/v/5.mp4', '2026-01-03')");
         var admin = site.Admin();
         string list = SiteFixture.Get(admin, "/admin/video/list.aspx?key=c5视频");
         Assert.Contains("<td>c5视频</td><td>c5B</td>", list);
@@ -93,8 +91,8 @@ public class AdminCatalogTests
     [Fact]
     public void EditFormsMarkTagsAndRelatedItems()
     {
-        string cgal = Insert("insert into C_cgal (C_class, C_com, tag, abouts, aboutnews) values (505, 'c5标签', 'c5T2,x', '4,14', '7')");
-        string news = Insert("insert into D_News (Title, NewsClass, tag, about, aboutpro) values ('c5标签新闻', 504, 'c5T1', '15', '3')");
+        string cgal = site.Insert("insert into C_cgal (C_class, C_com, tag, abouts, aboutnews) values (505, 'c5标签', 'c5T2,x', '4,14', '7')");
+        string news = site.Insert("insert into D_News (Title, NewsClass, tag, about, aboutpro) values ('c5标签新闻', 504, 'c5T1', '15', '3')");
         var admin = site.Admin();
         string form = SiteFixture.Get(admin, "/admin/Cgal/editanli.aspx?id=" + cgal);
         Assert.Contains("class='tag '>c5T1</a>", form);

@@ -68,7 +68,7 @@ public class AdminContentTests
     [Fact]
     public void ReadMessageLeavesUnreadList()
     {
-        string id = site.Sql("insert into M_Message (M_Name, M_mess, M_type, M_islook) values ('look4', '读过r4', 0, 1); select last_insert_rowid();");
+        string id = site.Insert("insert into M_Message (M_Name, M_mess, M_type, M_islook) values ('look4', '读过r4', 0, 1)");
         var client = site.Admin();
         Assert.Contains("读过r4", SiteFixture.Get(client, "/admin/mess/nomess.aspx?key=r4"));
         Assert.Contains("读过r4", SiteFixture.Get(client, "/admin/mess/Messlook.aspx?id=" + id));
@@ -79,7 +79,7 @@ public class AdminContentTests
     [Fact]
     public void FocusPicturePagesListAddAndEdit()
     {
-        string id = site.Sql("insert into F_fcous (fname, flink, ftype, fimg) values ('焦点f4', 'http://f4.link', 0, '/up/f4.jpg'); select last_insert_rowid();");
+        string id = site.Insert("insert into F_fcous (fname, flink, ftype, fimg) values ('焦点f4', 'http://f4.link', 0, '/up/f4.jpg')");
         Assert.Contains("editfouces.aspx?id=" + id, Get("webimg/imglist.aspx?key=f4.link"));
         Assert.Contains("1920*500", Get("webimg/addimg.aspx"));
         Assert.Contains("value=\"焦点f4\"", Get("webimg/editfouces.aspx?id=" + id));

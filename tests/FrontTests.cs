@@ -17,7 +17,7 @@ public class FrontTests
     }
 
     private string Item(int cls, string name) =>
-        site.Sql($"insert into C_cgal (C_class, C_com, C_content, C_addtime) values ({cls}, '{name}', '<p>{name}正文</p>', '2026-03-01'); select last_insert_rowid();");
+        site.Insert($"insert into C_cgal (C_class, C_com, C_content, C_addtime) values ({cls}, '{name}', '<p>{name}正文</p>', '2026-03-01')");
 
     private HttpResponseMessage Send(string path) => site.Client().GetAsync(path).Result;
 

@@ -53,6 +53,9 @@ public class SiteFixture : IDisposable
         return output.Trim();
     }
 
+    // runs an insert and gives the new row's id
+    public string Insert(string sql) => Sql(sql + "; select last_insert_rowid();");
+
     // adds a class to the site's proclass.xml unless its id is there
     public void AddClass(int id, string name, int parent, int type, string jianpin, string title = "")
     {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Text;
@@ -12,6 +13,16 @@ namespace welritra_Tool
         public static string GetParm(string name)
         {
             return HttpContext.Current.Request[name] ?? "";
+        }
+
+        // the first row, or the 404 page when there is none
+        public static T FirstOrNotFound<T>(List<T> list)
+        {
+            if (list.Count == 0)
+            {
+                HttpContext.Current.Server.Transfer("/404.aspx");
+            }
+            return list[0];
         }
 
         // rows of one page (pageIndex from 1)

@@ -18,9 +18,7 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                var found = D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id")));
-                if (found.Count == 0) Server.Transfer("/404.aspx");
-                model = found[0];
+                model = HTMLHelper.FirstOrNotFound(D_classservices.getlistbyxml(" ID=" + int.Parse(HTMLHelper.GetParm("id"))));
                 type = "编辑";
             }
             CreateLevelDropDown(D_classservices.gettablebyxml("P_type<4"));

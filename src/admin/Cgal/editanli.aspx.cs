@@ -23,9 +23,7 @@ namespace velvonix.admin.Cgal
         {
             if (HTMLHelper.GetParm("id") != "")
             {
-                var found = D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id")));
-                if (found.Count == 0) Server.Transfer("/404.aspx");
-                anli = found[0];
+                anli = HTMLHelper.FirstOrNotFound(D_anli.getlistbywhere("ID=" + int.Parse(HTMLHelper.GetParm("id"))));
                 photo = D_photo.getlistbywhere("P_Proid=" + int.Parse(HTMLHelper.GetParm("id")));
                 getphotolist(photo, anli.Cimg);
                 CreateLevelDropDown(D_classservices.gettablebyxml("((P_prentid>0 and P_type!=1) or P_prentid=0) and P_type<4"));

@@ -16,9 +16,7 @@ namespace velvonix.admin.link
             {
 
 
-                var found = welritra_Data.D_sitemap.getlist("ID=" + int.Parse(HTMLHelper.GetParm("id")));
-                if (found.Count == 0) Server.Transfer("/404.aspx");
-                link = found[0];
+                link = HTMLHelper.FirstOrNotFound(welritra_Data.D_sitemap.getlist("ID=" + int.Parse(HTMLHelper.GetParm("id"))));
             }
         }
     }

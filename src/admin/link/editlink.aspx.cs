@@ -14,9 +14,7 @@ namespace velvonix.admin.link
 		public string linkpic;
         protected void Page_Load(object sender, EventArgs e)
         {
-         var found = welritra_Data.D_link.getlistbyxml("Id='" + HTMLHelper.GetParm("id").Replace("'", "''") + "'");
-         if (found.Count == 0) Server.Transfer("/404.aspx");
-         this.link = found[0];
+         this.link = HTMLHelper.FirstOrNotFound(welritra_Data.D_link.getlistbyxml("Id='" + HTMLHelper.GetParm("id").Replace("'", "''") + "'"));
 		linkpic = Utils.GetAppsetting("friendlinkpic");
         }
       

@@ -24,9 +24,7 @@ namespace velvonix.admin.news
             taglist = D_classservices.getlistbyxml("P_type=4");
             if (HTMLHelper.GetParm("id") != "")
             {
-                var found = D_News.getlist(" Id=" + int.Parse(HTMLHelper.GetParm("id")));
-                if (found.Count == 0) Server.Transfer("/404.aspx");
-                model = found[0];
+                model = HTMLHelper.FirstOrNotFound(D_News.getlist(" Id=" + int.Parse(HTMLHelper.GetParm("id"))));
                 type = "修改";
             }
             else

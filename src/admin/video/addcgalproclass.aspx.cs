@@ -24,9 +24,7 @@ namespace velvonix.admin.video
             {
                 int id;
                 int.TryParse(HTMLHelper.GetParm("id"), out id);
-                var found = D_classservices.getlistbyxml(" ID=" + id);
-                if (found.Count == 0) Server.Transfer("/404.aspx");
-                model = found[0];
+                model = HTMLHelper.FirstOrNotFound(D_classservices.getlistbyxml(" ID=" + id));
                 type = "编辑";
             }
             CreateLevelDropDown(D_classservices.gettablebyxml("P_type=3"));

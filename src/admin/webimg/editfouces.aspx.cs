@@ -20,9 +20,7 @@ namespace velvonix.admin.webimg
           foucespic = Utils.GetAppsetting("foucespic");
           int id;
           int.TryParse(HTMLHelper.GetParm("id"), out id);
-          var found = D_focus.getlistbywhere("ID=" + id);
-          if (found.Count == 0) Server.Transfer("/404.aspx");
-          fou = found[0];
+          fou = HTMLHelper.FirstOrNotFound(D_focus.getlistbywhere("ID=" + id));
         }
     }
 }

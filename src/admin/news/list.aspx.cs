@@ -32,7 +32,7 @@ namespace velvonix.admin.news
             classlist = D_classservices.getlistbyxml("P_type=2");
             if (HTMLHelper.GetParm("cid") != "")
             {
-                @where = "NewsClass=" + int.Parse(HTMLHelper.GetParm("cid"));
+                where = "NewsClass=" + int.Parse(HTMLHelper.GetParm("cid"));
                 url = url + "&&cid=" + HTMLHelper.GetParm("cid");
             }
             if (HTMLHelper.GetParm("key") != "")
@@ -43,8 +43,8 @@ namespace velvonix.admin.news
             }
             //获取当前正在编辑页码
             pageIndex = int.Parse(HTMLHelper.GetParm("page") == "" ? "1" : HTMLHelper.GetParm("page"));
-            listnew = D_News.getlistbysql(HTMLHelper.SqlStr("D_News", "*", @where, @where, pageIndex, pageSize, "Id", "desc"));
-            PageStr = HTMLHelper.Pager(url, pageIndex, D_News.getcount(@where), pageSize, 3);
+            listnew = D_News.getlistbysql(HTMLHelper.SqlStr("D_News", "*", where, where, pageIndex, pageSize, "Id", "desc"));
+            PageStr = HTMLHelper.Pager(url, pageIndex, D_News.getcount(where), pageSize, 3);
         }
         public string getclassnamebyid(int id)
         {

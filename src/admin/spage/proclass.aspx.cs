@@ -47,7 +47,6 @@ namespace velvonix.admin.spage
         }
         private void Createlist(DataTable dt, ref List<M_proclass> list, DataRow item, string curHeader)
         {
-            List<M_proclass> modlist = new List<M_proclass>();
             M_proclass mod = new M_proclass();
             mod.ID = Convert.ToInt32(item["ID"]);
             DataRow[] subRows = dt.Select("P_prentid=" + mod.ID);

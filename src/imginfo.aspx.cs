@@ -79,8 +79,8 @@ namespace velvonix
         {
             if (anli.C_good+anli.C_bad>0)
             {
-                good = (double.Parse(((double)anli.C_good / (double)(anli.C_bad + anli.C_good)).ToString("0.000")) * 100).ToString();
-                bad= (double.Parse(((double)anli.C_bad / (double)(anli.C_bad + anli.C_good)).ToString("0.000")) * 100).ToString();
+                good = (double.Parse(((double)anli.C_good / (anli.C_bad + anli.C_good)).ToString("0.000")) * 100).ToString();
+                bad= (double.Parse(((double)anli.C_bad / (anli.C_bad + anli.C_good)).ToString("0.000")) * 100).ToString();
             }
         }
         private void reflushcount()

@@ -98,18 +98,23 @@ namespace welritra_Data
 
         public static List<T> ToList<T>(DataTable dt) where T : new()
         {
+            // the model property of each column, or null
+            PropertyInfo[] props = new PropertyInfo[dt.Columns.Count];
+            for (int i = 0; i < props.Length; i++)
+            {
+                string name;
+                props[i] = typeof(T).GetProperty(alias.TryGetValue(dt.Columns[i].ColumnName, out name) ? name : dt.Columns[i].ColumnName,
+                    BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            }
             List<T> list = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
                 T model = new T();
-                foreach (DataColumn col in dt.Columns)
+                for (int i = 0; i < props.Length; i++)
                 {
-                    string name;
-                    PropertyInfo p = typeof(T).GetProperty(alias.TryGetValue(col.ColumnName, out name) ? name : col.ColumnName,
-                        BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                    if (p != null && row[col] != DBNull.Value)
+                    if (props[i] != null && row[i] != DBNull.Value)
                     {
-                        p.SetValue(model, Convert.ChangeType(row[col], p.PropertyType), null);
+                        props[i].SetValue(model, Convert.ChangeType(row[i], props[i].PropertyType), null);
                     }
                 }
                 list.Add(model);
